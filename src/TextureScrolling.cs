@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class TextureScrolling : MonoBehaviour
+{
+	
+	private float scrollSpeed2 = 0.05F;
+
+
+	void FixedUpdate()
+	{
+		float offset = Time.time * scrollSpeed2;
+		GetComponent<MeshRenderer>().materials[0].mainTextureOffset = new Vector2(offset, 0);   
+
+	}
+
+}

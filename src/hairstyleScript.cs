@@ -1,0 +1,100 @@
+using UnityEngine;
+using System.Timers;
+using Extensions.Test.Other;
+public class hairstyleScript : MonoBehaviour {
+
+
+	
+
+	public GameObject buy;
+
+	public GameObject select;
+
+	public GameObject selectsprite;
+
+	public GameObject selectedsprite;
+
+
+
+	public int hairstyleno;
+
+	public static int hairstyleselect;
+
+	// Use this for initialization
+	void Start () {
+		PlayerPrefs.SetInt("hairstyle1",1);  
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		displayprice ();
+	}
+
+	public void selectbuy()
+	{
+		if (PlayerPrefs.GetInt (gameObject.name) == 1) {
+
+			PlayerPrefs.SetInt ("HairSelected", hairstyleno);
+		}
+		else if (PlayerPrefs.GetInt ("TotalCoins") >= GameManagerScript.gm.hairstyleprice [hairstyleno])
+		{
+
+			PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") - (GameManagerScript.gm.hairstyleprice[hairstyleno]));
+
+			PlayerPrefs.SetInt (gameObject.name, 1);
+			
+
+		}
+		else 
+		{
+			Debug.Log ("you dont have enough coins to buy hairstyle");
+			GameObject.Find("StaticObject").GetComponent<GamePlayExample>().cashpack();
+			
+		}
+		
+		displayprice ();
+	}
+
+
+	public void OnSelectHairstyle()
+	{
+		hairstyleselect = hairstyleno;
+		displayprice ();
+	}
+
+	public void displayprice()
+	{
+		if (PlayerPrefs.GetInt (gameObject.name) == 1) {
+
+			select.SetActive (true);
+
+			if (PlayerPrefs.GetInt ("HairSelected") == hairstyleno)
+			{
+				
+				selectedsprite.SetActive (true);
+				selectsprite.SetActive (false);
+			}
+
+
+			else
+			{
+				
+				selectsprite.SetActive (true);
+
+				selectedsprite.SetActive (false);
+			}
+
+			buy.SetActive (false);
+
+		}
+		else 
+		{
+			
+			selectsprite.SetActive (false);
+			selectedsprite.SetActive (false);
+			buy.SetActive (true);
+
+		}
+	}
+}

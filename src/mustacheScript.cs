@@ -1,0 +1,101 @@
+using UnityEngine;
+using System.Timers;
+using Extensions.Test.Other;
+
+public class mustacheScript : MonoBehaviour {
+
+
+	
+
+	public GameObject buy;
+
+	public GameObject select;
+
+	public GameObject selectsprite;
+
+	public GameObject selectedsprite;
+
+
+
+	public int mustacheno;
+
+	public static int mustacheselect;
+
+	// Use this for initialization
+	void Start () {
+		PlayerPrefs.SetInt("mustache1",1);  
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		displayprice ();
+	}
+
+	public void selectbuy()
+	{
+		if (PlayerPrefs.GetInt (gameObject.name) == 1) {
+
+			PlayerPrefs.SetInt ("MustacheSelected", mustacheno);
+		}
+		else if (PlayerPrefs.GetInt ("TotalCoins") >= GameManagerScript.gm.mustacheprice [mustacheno])
+		{
+
+			PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") - (GameManagerScript.gm.mustacheprice[mustacheno]));
+
+			PlayerPrefs.SetInt (gameObject.name, 1);
+			
+
+		}
+		else 
+		{
+			Debug.Log ("you dont have enough coins to buy hairstyle");
+			GameObject.Find("StaticObject").GetComponent<GamePlayExample>().cashpack();
+			
+		}
+		
+		displayprice ();
+	}
+
+
+	public void OnSelectmustache()
+	{
+		mustacheselect = mustacheno;
+		displayprice ();
+	}
+
+	public void displayprice()
+	{
+		if (PlayerPrefs.GetInt (gameObject.name) == 1) {
+
+			select.SetActive (true);
+
+			if (PlayerPrefs.GetInt ("MustacheSelected") == mustacheno)
+			{
+				
+				selectedsprite.SetActive (true);
+				selectsprite.SetActive (false);
+			}
+
+
+			else
+			{
+				
+				selectsprite.SetActive (true);
+
+				selectedsprite.SetActive (false);
+			}
+
+			buy.SetActive (false);
+
+		}
+		else 
+		{
+			
+			selectsprite.SetActive (false);
+			selectedsprite.SetActive (false);
+			buy.SetActive (true);
+
+		}
+	}
+}
