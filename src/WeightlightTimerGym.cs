@@ -16,6 +16,9 @@ public class WeightlightTimerGym : MonoBehaviour {
 	public GameObject TimeupUI;
 
 	public GameObject sandbagUI;
+
+	//the workout that closes for the day at time-up
+	protected string key = "WeightLift";
 	
 	
 	
@@ -72,10 +75,10 @@ public class WeightlightTimerGym : MonoBehaviour {
 		
 	}
 
-	void UICall ()
+	protected virtual void UICall ()
 	{
 		Debug.Log ("TimeOut");
-		PlayerPrefs.SetInt ("WeightLift", 0);
+		PlayerPrefs.SetInt (key, 0);
 
 		TimeupUI.SetActive (true);
 		sandbagUI.SetActive (false);

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class SandbagGym : WeightlightTimerGym {
+
+	public SandbagGym(){
+		key = "Sandbag";
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class punchbagGym : WeightlightTimerGym {
+
+	public punchbagGym(){
+		key = "punchbaglift";
+	}
+}
