@@ -36,7 +36,7 @@ public class JoystickCircle : MonoBehaviour
                 {
                     UnityEngine.Debug.Log("headshake");
                     this.fallguy.GetComponent<Animator>().Play("Headshake");
-                    if (GameManagerScript.gameplaytype == GameplayType.Exibition)
+                    if (GameManagerScript.gameplaytype == GameManagerScript.Gameplaytype.Tutorial)
                     {
                         this.fallguy.GetComponent<RefreeCameraScript>().removeblur();
                     }
@@ -55,7 +55,7 @@ public class JoystickCircle : MonoBehaviour
                 {
                     UnityEngine.Debug.Log("headshake");
                     this.fallguy.GetComponent<Animator>().Play("Headshake");
-                    if (GameManagerScript.gameplaytype == GameplayType.Exibition)
+                    if (GameManagerScript.gameplaytype == GameManagerScript.Gameplaytype.Tutorial)
                     {
                         this.fallguy.GetComponent<RefreeCameraScript>().removeblur();
                     }
@@ -79,7 +79,7 @@ public class JoystickCircle : MonoBehaviour
             GameObject.Find("eye1").GetComponent<JoystickCircle>().reseteyeposition();
             JoystickCircle.blurcount++;
         }
-        else if (GameManagerScript.gameplaytype == GameplayType.Exibition)
+        else if (GameManagerScript.gameplaytype == GameManagerScript.Gameplaytype.Tutorial)
         {
             if (!EnemyScript.enemywin)
             {
@@ -106,7 +106,7 @@ public class JoystickCircle : MonoBehaviour
 
     public void refreecutscene2()
     {
-        if (GameManagerScript.gameplaytype == GameplayType.Exibition)
+        if (GameManagerScript.gameplaytype == GameManagerScript.Gameplaytype.Tutorial)
         {
             this.fallguy.GetComponent<RefreeCameraScript>().removeblur();
         }
