@@ -62,7 +62,7 @@ public class EnemySelected : MonoBehaviour
             moustache.color = moustachecolor[PlayerPrefs.GetInt("Enemymoustachecolor")];
             beard.color = beardcolor[PlayerPrefs.GetInt("Enemybeardcolor")];
 
-            shoes.mainTexture = glovesTexture[PlayerPrefs.GetInt("Enemyshoesselected")];
+            shoes.mainTexture = shoes_tex[PlayerPrefs.GetInt("Enemyshoesselected")];
         backtatoo_mat.mainTexture = backtatoo_tex[PlayerPrefs.GetInt("EnemybackTatooSelected")];
         chesttatoo_mat.mainTexture = chesttatoo_tex[PlayerPrefs.GetInt("EnemychestTatooSelected")];
         shouldertatoo_mat.mainTexture = shouldertatoo_tex[PlayerPrefs.GetInt("EnemyshoulderTatooSelected")];
