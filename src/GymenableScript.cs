@@ -18,6 +18,15 @@ public class GymenableScript : MonoBehaviour
 
     private void Start()
     {
+        // The workouts reopen on a new day.
+        string today = System.DateTime.Today.ToString("yyyy-MM-dd");
+        if (PlayerPrefs.GetString("GymDay") != today)
+        {
+            PlayerPrefs.SetInt("WeightLift", 1);
+            PlayerPrefs.SetInt("punchbaglift", 1);
+            PlayerPrefs.SetInt("Sandbag", 1);
+            PlayerPrefs.SetString("GymDay", today);
+        }
         if (PlayerPrefs.GetInt("WeightLift") == 1)
         {
             this.Timerweightlift.GetComponent<WeightlightTimerGym>().seconds = 30f;
