@@ -78,7 +78,7 @@ public static class Scene
 		Wire(manager.AddComponent<SoundSystem>());
 		foreach (string pair in ("Titlemainmenu>MainMenuUI winningCamera>winnerscene winnerplayer>winnerscene winnerEnemy>winnerscene " +
 			"winnerplayerreference>winnerscene winnerenemyreference>winnerscene girlwalk>Roundgirl opponentScript>Opponentselection " +
-			"weightlifttimer>weightliftui punchbagtimer>punchbagui sanbagtimer>sandbagui RefreeCamScript>Tutorial " +
+			"Carrierscriptref>champs_UI weightlifttimer>weightliftui punchbagtimer>punchbagui sanbagtimer>sandbagui RefreeCamScript>Tutorial " +
 			"refreecameraheadshake>Gameplay Tutorialplayer>Tutorial tutorialEnemy>Tutorial").Split(' '))
 		{
 			string[] p = pair.Split('>');

@@ -7,7 +7,10 @@ public class RefreeCameraGameplayScript : MonoBehaviour {
 
 	public void resetblur(){
 		blur = 1;
+		//the count of alignments starts again
 		JoystickCircle.blurcount = 0;
+		JoystickCircle.firstcorrect = false;
+		JoystickCircle.secondcorrect = false;
 	}
 
 	public void removeblur(){

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -16,6 +18,17 @@ static class Play
 	public static void Do(params string[] lines)
 	{
 		foreach (string line in lines) Program.Command(line);
+	}
+
+	// What the lines print.
+	public static string Out(params string[] lines)
+	{
+		TextWriter console = Console.Out;
+		StringWriter printed = new StringWriter();
+		Console.SetOut(printed);
+		try { Do(lines); }
+		finally { Console.SetOut(console); }
+		return printed.ToString();
 	}
 
 	public static GameObject Obj(string name) { return Program.Find(name); }
