@@ -78,7 +78,7 @@ public static class Scene
 		Wire(manager.AddComponent<SoundSystem>());
 		foreach (string pair in ("Titlemainmenu>MainMenuUI winningCamera>winnerscene winnerplayer>winnerscene winnerEnemy>winnerscene " +
 			"winnerplayerreference>winnerscene winnerenemyreference>winnerscene girlwalk>Roundgirl opponentScript>Opponentselection " +
-			"Carrierscriptref>champs_UI weightlifttimer>weightliftui punchbagtimer>punchbagui sanbagtimer>sandbagui RefreeCamScript>Tutorial " +
+			"Carrierscriptref>champs_UI doublecash_UI>doublePoint weightlifttimer>weightliftui punchbagtimer>punchbagui sanbagtimer>sandbagui RefreeCamScript>Tutorial " +
 			"refreecameraheadshake>Gameplay Tutorialplayer>Tutorial tutorialEnemy>Tutorial").Split(' '))
 		{
 			string[] p = pair.Split('>');
@@ -114,7 +114,8 @@ public static class Scene
 		Prefab(eyesUI);
 		GameObject flame = Prefab(G("flameparticle"));
 		flame.SetActive(true);
-		flame.AddComponent<moveThisAdvanced>();
+		moveThisAdvanced spread = flame.AddComponent<moveThisAdvanced>();
+		spread.translationSpeedXRnd = spread.translationSpeedZRnd = 1;
 		flame.AddComponent<destroyThisTimed>();
 		GameObject miss = Popup("miss"), good = Popup("good"), perfect = Popup("perfect");
 

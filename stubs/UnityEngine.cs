@@ -429,9 +429,7 @@ namespace UnityEngine
 			copy.transform.rotation = original.transform.rotation;
 			foreach (Component c in original.components.Where(c => !(c is Transform)))
 			{
-				Component n = (Component)Activator.CreateInstance(c.GetType());
-				n.gameObject = copy;
-				copy.components.Add(n);
+				Component n = copy.AddComponent(c.GetType());
 				if (c is Behaviour) ((Behaviour)n).enabled = ((Behaviour)c).enabled;
 				for (Type t = c.GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
 					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))

@@ -20,16 +20,18 @@ static class Play
 		foreach (string line in lines) Program.Command(line);
 	}
 
-	// What the lines print.
-	public static string Out(params string[] lines)
+	// What the game prints while the action runs.
+	public static string Printed(Action action)
 	{
 		TextWriter console = Console.Out;
 		StringWriter printed = new StringWriter();
 		Console.SetOut(printed);
-		try { Do(lines); }
+		try { action(); }
 		finally { Console.SetOut(console); }
 		return printed.ToString();
 	}
+
+	public static string Out(params string[] lines) { return Printed(() => Do(lines)); }
 
 	public static GameObject Obj(string name) { return Program.Find(name); }
 	public static bool Active(string name) { return Program.Find(name).activeInHierarchy; }
