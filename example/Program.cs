@@ -59,6 +59,7 @@ public static class Program
 				break;
 			case "trigger":
 				Engine.Trigger(Find(w[1]), Find(w[2]), w[3]);
+				Engine.Frame(Step);
 				break;
 			case "drag":
 				PointerEventData pointer = new PointerEventData { position = new Vector2(float.Parse(w[2]), float.Parse(w[3])) };

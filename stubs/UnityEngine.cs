@@ -292,12 +292,13 @@ namespace UnityEngine
 		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
 		internal static bool tap;
 		internal static GameObject tapped;
+		static readonly List<Action> contacts = new List<Action>();
 
 		public static IDictionary<string, object> Prefs { get { return PlayerPrefs.prefs; } }
 
 		public static void Reset()
 		{
-			objects.Clear(); invokes.Clear(); routines.Clear(); doomed.Clear(); keys.Clear();
+			objects.Clear(); invokes.Clear(); routines.Clear(); doomed.Clear(); keys.Clear(); contacts.Clear();
 			tap = false; tapped = null; quit = false; Time.time = 0;
 			PlayerPrefs.file = null;
 			PlayerPrefs.DeleteAll();
@@ -329,6 +330,8 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in Live().Where(b => b.enabled && !b.started))
 				if (b.gameObject.activeInHierarchy) { b.started = true; Send(b, "Start"); }
 			Message("FixedUpdate");
+			foreach (Action contact in contacts.ToList()) contact();
+			contacts.Clear();
 			Message("Update");
 			foreach (Call c in invokes.Where(c => c.due <= Time.time).OrderBy(c => c.due).ToList())
 				if (invokes.Remove(c) && !Send(c.target, c.method))
@@ -357,14 +360,14 @@ namespace UnityEngine
 				if (b.started && b.enabled && b.gameObject.activeInHierarchy) Send(b, method);
 		}
 
-		// The trigger messages that physics would send to go's scripts, with the other's collider.
+		// The trigger messages that physics sends to go's scripts on the next frame, with the other's collider.
 		public static void Trigger(GameObject go, GameObject other, string phase)
 		{
 			string method = "OnTrigger" + char.ToUpper(phase[0]) + phase.Substring(1);
 			foreach (MonoBehaviour b in go.components.OfType<MonoBehaviour>().ToList())
 			{
-				if (other.GetComponent<Collider>() != null) Send(b, method, other.GetComponent<Collider>());
-				if (other.GetComponent<Collider2D>() != null) Send(b, method + "2D", other.GetComponent<Collider2D>());
+				if (other.GetComponent<Collider>() != null) contacts.Add(() => Send(b, method, other.GetComponent<Collider>()));
+				if (other.GetComponent<Collider2D>() != null) contacts.Add(() => Send(b, method + "2D", other.GetComponent<Collider2D>()));
 			}
 		}
 
