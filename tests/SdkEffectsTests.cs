@@ -8,7 +8,7 @@ public class SdkEffectsTests
 	static int Coins { get { return PlayerPrefs.GetInt("TotalCoins"); } }
 
 	[Fact]
-	public void RewardedVideoPaysAHundredAndDoubleCashPaysAfterAFightEntrance()
+	public void RewardedVideoPaysAHundredAndTheDoubleCashOfferHidesThreeSecondsAfterUse()
 	{
 		New();
 		Do("wait 5.1", "GameManager WatchVideo");
