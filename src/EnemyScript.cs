@@ -10,6 +10,7 @@ public class EnemyScript : MonoBehaviour {
 	//a new fight or a rematch
 	public void ResetEnemy(){
 		enemyattacking = false;
+		enemywin = false;
 		ResetEnemyEnergy();
 	}
 

@@ -10,6 +10,7 @@ public class PlayerScript : MonoBehaviour {
 	//a new fight or a rematch
 	public void ResetPlayer(){
 		playerattacking = false;
+		playerwin = false;
 		ResetPlayerEnergy();
 	}
 

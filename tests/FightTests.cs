@@ -135,6 +135,17 @@ public class FightTests
 	}
 
 	[Fact]
+	public void KnockDownInTheFightAfterAWinStillEndsAtTenWithTheEnemysWin()
+	{
+		New();
+		Do("wait 6", "GameManager Carrierenable", "wait 1", "GameManager CarrierFightenable", "wait 2.1", "GameManager careerfight", "wait 20",
+			"GameManager EnemyNotGetupEnergy", "wait 21", "GameManager continuegame", "wait 1");
+		Assert.False(Active("judge1") || Active("PlayerwinText") || Active("continuebutton"));
+		Do("GameManager CarrierFightenable", "wait 2.1", "GameManager careerfight", "wait 20", "GameManager refreecutscene", "wait 25");
+		Assert.True(Active("LevelComplete") && Active("EnemywinText"));
+	}
+
+	[Fact]
 	public void KnockedDownEnemyGetsUpOrStaysDownAndThePlayerWins()
 	{
 		GameManagerScript gm = ToFight();
