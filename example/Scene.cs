@@ -85,6 +85,9 @@ public static class Scene
 			G(p[0]).transform.parent = G(p[1]).transform;
 			G(p[0]).SetActive(true);
 		}
+		// the result's cards, hidden with the winner scene
+		foreach (string name in "judge1 judge2 judge3 result continuebutton doublePoint PlayerwinText EnemywinText".Split(' '))
+			G(name).transform.parent = G("winnerscene").transform;
 		foreach (string name in ("Titlemainmenu girlwalk Cameraround Refree Entrancewalkstart refreecameraheadshake RefreeCamScript " +
 			"Player Enemy winnerplayer winnerEnemy eyesclose MainMenuplayer MainMenuEnemy punchbag weightlifttimer punchbagtimer").Split(' '))
 			G(name).AddComponent<Animator>();
