@@ -224,17 +224,17 @@ public class GameManagerScript : MonoBehaviour{
 			print ("CytarenSdk.Instance.OnQuitGame()");
 		}
 
-		if(PlayerPrefs.GetInt ("championship") >= 0){
-			PlayerPrefs.SetInt("firstchampionship",1);
+		if(PlayerPrefs.GetInt ("championship") >39){
+			
+		}else if(PlayerPrefs.GetInt ("championship") >29){
+			PlayerPrefs.SetInt("fourthchampionship",1);
+		}else if(PlayerPrefs.GetInt ("championship") >19){
+			PlayerPrefs.SetInt("thirdchampionship",1);
 		}else if(PlayerPrefs.GetInt ("championship") >9){
 			Debug.Log("yestrue");
 			PlayerPrefs.SetInt("secondchampionship",1);
-		}else if(PlayerPrefs.GetInt ("championship") >19){
-			PlayerPrefs.SetInt("thirdchampionship",1);
-		}else if(PlayerPrefs.GetInt ("championship") >29){
-			PlayerPrefs.SetInt("fourthchampionship",1);
-		}else if(PlayerPrefs.GetInt ("championship") >39){
-			
+		}else if(PlayerPrefs.GetInt ("championship") >= 0){
+			PlayerPrefs.SetInt("firstchampionship",1);
 		}
 
 	}

@@ -121,8 +121,9 @@ public class MenuShopTests
 		Assert.Equal(9, PlayerPrefs.GetInt("championship"));
 		Do("GameManager test2");
 		Assert.Equal(19, PlayerPrefs.GetInt("championship"));
-		Do("GameManager test3", "GameManager LevelDown");
+		Do("GameManager test3", "GameManager LevelDown", "wait 0.1");
 		Assert.Equal(28, PlayerPrefs.GetInt("championship"));
+		Assert.Equal(1, PlayerPrefs.GetInt("thirdchampionship"));
 		PlayerPrefs.SetInt("championship", 1);
 		Do("GameManager LevelDown", "GameManager LevelDown", "wait 0.1");
 		Assert.Equal(0, PlayerPrefs.GetInt("championship"));
