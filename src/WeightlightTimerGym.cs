@@ -38,11 +38,11 @@ public class WeightlightTimerGym : MonoBehaviour {
 
 				seconds = seconds - 1;
 				
-				if (Minutes > 0 && seconds == 0)
+				if (Minutes > 0 && seconds < 0)
 					
 				{
 					Minutes = Minutes - 1;
-					seconds = 60;
+					seconds = 59;
 					
 					if (Minutes == 0)
 					{

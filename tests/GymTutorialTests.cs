@@ -206,7 +206,15 @@ public class GymTutorialTests
 		Do("GameManager GymWeighlifting", "wait 2", "wait 30.5");
 		Assert.Equal(1, PlayerPrefs.GetInt("WeightLift"));
 		Assert.True(Active("weightliftui") && !Active("timeupweight"));
+		// a clock of whole minutes rolls over to 0:59 and runs out a minute later
+		WeightlightTimerGym clock = Get<WeightlightTimerGym>("weightlifttimer");
+		clock.Minutes = 1;
+		clock.seconds = 0;
 		Do("wait 1");
+		Assert.Equal("0:59", clock.TextTime.text);
+		Do("wait 60");
+		Assert.True(Active("weightliftui"));
+		Do("wait 2");
 		Assert.Equal("0:0", Get<WeightlightTimerGym>("weightlifttimer").TextTime.text);
 		Assert.Equal(0, PlayerPrefs.GetInt("WeightLift"));
 		Assert.True(Active("timeupweight") && !Active("weightliftui"));
