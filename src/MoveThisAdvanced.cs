@@ -95,7 +95,7 @@ public class moveThisAdvanced : MonoBehaviour
 		
 		translationSpeedZ += Time.deltaTime * forceZ;
 		
-		dampeningTime += Time.deltaTime;
+		dampeningTime = Time.deltaTime;
 		
 		dampeningTargetAtNextSecond = translationSpeedX * dampening;
 		

@@ -148,6 +148,11 @@ public class SdkEffectsTests
 		Do("wait 1");
 		Assert.Equal(spread, flame.translationSpeedX);
 		Assert.True(Obj("flameparticle(Clone)").transform.position.y < -3);
+		// a dampening of 0.5 leaves 0.6 of the speed after a second
+		flame.translationSpeedX = 1;
+		flame.dampening = 0.5f;
+		Do("wait 1");
+		Assert.Equal(0.6f, flame.translationSpeedX, 1);
 
 		Do("GameManager EnemywinScene", "wait 0.1");
 		Transform camera = Obj("winningCamera").transform;
