@@ -57,7 +57,7 @@ public class GymScript : MonoBehaviour
 
     public void kick()
     {
-        if (this.dumbbellenergybar.fillAmount > 0f && this.dumbbellenergybar.fillAmount < 0.5f)
+        if (this.dumbbellenergybar.fillAmount >= 0f && this.dumbbellenergybar.fillAmount < 0.5f)
         {
             UnityEngine.Object.Instantiate<GameObject>(this.miss);
         }
