@@ -28,8 +28,9 @@ public class StartUp : MonoBehaviour
 	{
 		if (Input.GetKeyDown (KeyCode.Escape)) 
 		{ 
-			AndroidJavaObject activity = new AndroidJavaClass ("com.unity3d.player.UnityPlayer").GetStatic<AndroidJavaObject> ("currentActivity"); 
-			activity.Call<bool> ("moveTaskToBack", true); 
+			using (AndroidJavaClass player = new AndroidJavaClass ("com.unity3d.player.UnityPlayer"))
+			using (AndroidJavaObject activity = player.GetStatic<AndroidJavaObject> ("currentActivity"))
+				activity.Call<bool> ("moveTaskToBack", true); 
 		}
 	}
 	public void Purchase()
