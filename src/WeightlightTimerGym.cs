@@ -1,5 +1,4 @@
 using UnityEngine;
-using Extensions.Test.Other;
 public class WeightlightTimerGym : MonoBehaviour {
 
 	public float Milli;

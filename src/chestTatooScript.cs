@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Timers;
-using Extensions.Test.Other;
 public class chestTatooScript : MonoBehaviour {
 
 
