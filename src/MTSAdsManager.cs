@@ -24,7 +24,7 @@ public class MTSAdsManager : MTSReadXML
         UnityEngine.Object.DontDestroyOnLoad(this);
         base.GameObjName = base.name;
         AdIDs.GetAllIDs();
-        UnityEngine.Debug.Log(string.Concat(new object[] { "Admob id : ", AdIDs.Admob_ID, " :: GameObj name :: ", base.GameObjName }));
+        UnityEngine.Debug.Log("Admob id : " + AdIDs.Admob_ID + " :: GameObj name :: " + base.GameObjName);
     }
 
     private void Start()

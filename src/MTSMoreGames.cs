@@ -20,21 +20,21 @@ public class MTSMoreGames : MonoBehaviour
 
     public void AndroidCallNonStatic()
     {
-        using (AndroidJavaClass class2 = new AndroidJavaClass("com.xxxx.webViewClass"))
+        using (AndroidJavaClass webViewClass = new AndroidJavaClass("com.xxxx.webViewClass"))
         {
-            using (AndroidJavaObject obj2 = class2.GetStatic<AndroidJavaObject>("mContext"))
+            using (AndroidJavaObject context = webViewClass.GetStatic<AndroidJavaObject>("mContext"))
             {
-                obj2.Call("setupViewStatic", new object[0]);
+                context.Call("setupViewStatic");
             }
         }
     }
 
     public void AndroidCallStatic()
     {
-        using (AndroidJavaClass class2 = new AndroidJavaClass("xxx"))
+        using (AndroidJavaClass webViewClass = new AndroidJavaClass("xxx"))
         {
             this.showWebView = true;
-            class2.CallStatic("showWebView", new object[] { string.Empty, "xxx" });
+            webViewClass.CallStatic("showWebView", string.Empty, "xxx");
         }
     }
 
@@ -73,9 +73,9 @@ public class MTSMoreGames : MonoBehaviour
 
     public void Share()
     {
-        using (AndroidJavaClass class2 = new AndroidJavaClass("com.xxx.webViewClass"))
+        using (AndroidJavaClass webViewClass = new AndroidJavaClass("com.xxx.webViewClass"))
         {
-            class2.CallStatic("nativeshare", new object[] { AdIDs.GameUrl, AdIDs.GameName + "\n" + AdIDs.Description });
+            webViewClass.CallStatic("nativeshare", AdIDs.GameUrl, AdIDs.GameName + "\n" + AdIDs.Description);
         }
     }
 
@@ -92,27 +92,27 @@ public class MTSMoreGames : MonoBehaviour
     public void ShowPromoPopup(string Description)
     {
         UnityEngine.Debug.Log("Showing Rate popup");
-        using (AndroidJavaClass class2 = new AndroidJavaClass("com.xxx.webViewClass"))
+        using (AndroidJavaClass webViewClass = new AndroidJavaClass("com.xxx.webViewClass"))
         {
-            class2.CallStatic("showPromo", new object[] { AdIDs.GameName, this.GameObjName, "PromoCallBack", Description });
+            webViewClass.CallStatic("showPromo", AdIDs.GameName, this.GameObjName, "PromoCallBack", Description);
         }
     }
 
     public void ShowRatePopup()
     {
         UnityEngine.Debug.Log("Showing Rate popup");
-        using (AndroidJavaClass class2 = new AndroidJavaClass("com.xxx.webViewClass"))
+        using (AndroidJavaClass webViewClass = new AndroidJavaClass("com.xxx.webViewClass"))
         {
-            class2.CallStatic("showRatePopup", new object[] { AdIDs.GameName });
+            webViewClass.CallStatic("showRatePopup", AdIDs.GameName);
         }
     }
 
     public void ShowToast(string message)
     {
         UnityEngine.Debug.Log("Showing Rate popup");
-        using (AndroidJavaClass class2 = new AndroidJavaClass("com.xxx.webViewClass"))
+        using (AndroidJavaClass webViewClass = new AndroidJavaClass("com.xxx.webViewClass"))
         {
-            class2.CallStatic("showToastMessage", new object[] { message });
+            webViewClass.CallStatic("showToastMessage", message);
         }
     }
 
