@@ -36,19 +36,19 @@ public class EnemySelected : MonoBehaviour
     /// </summary>
     private void SelectedPlayer()
 	{ 
-		foreach(var obbect in beards)
-		{ obbect.SetActive(false);	}
+		foreach(var obj in beards)
+		{ obj.SetActive(false);	}
 		// Hiding all first and then showing one leaves exactly one beard active.
 		beards [PlayerPrefs.GetInt("Enemybeardselected")].SetActive (true);
        
 
-		foreach(var obbect in hairs)
-		{ obbect.SetActive(false);	}
+		foreach(var obj in hairs)
+		{ obj.SetActive(false);	}
 		hairs [PlayerPrefs.GetInt("Enemyhairselected")].SetActive (true);
          
 
-		foreach(var obbect in moustaches)
-		{ obbect.SetActive(false);	}
+		foreach(var obj in moustaches)
+		{ obj.SetActive(false);	}
 		moustaches [PlayerPrefs.GetInt("Enemymoustacheselected")].SetActive (true);
 
         

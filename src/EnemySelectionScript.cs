@@ -65,24 +65,24 @@ public class EnemySelectionScript : MonoBehaviour
 /// </summary>
 public void Displaycharacter()
 {
-        foreach(var obbect in hairstylemesh)
+        foreach(var obj in hairstylemesh)
         {
-            obbect.SetActive(false);
+            obj.SetActive(false);
         }
         // Hiding all first and then showing one leaves exactly one hairstyle active.
         hairstylemesh[enemyhairstyleselected].SetActive(true);
-		foreach(var obbect in Beards)
-		{   obbect.SetActive(false);	}
+		foreach(var obj in Beards)
+		{   obj.SetActive(false);	}
 		Beards [enemybeardselected].SetActive (true);
 
-		foreach(var obbect in moustachemesh)
-		{  obbect.SetActive(false);	}
+		foreach(var obj in moustachemesh)
+		{  obj.SetActive(false);	}
 		moustachemesh [enemymustacheselected].SetActive (true);
             
         // Every skin material gets the same colour, so all skin parts match.
-        foreach(var obbect in skins)
+        foreach(var obj in skins)
 		{
-        obbect.color = skincolors[skincolorSelected];	
+        obj.color = skincolors[skincolorSelected];	
 		}
         haircolor_mat.color = Haircolor[haircolorselected];
         trunk_mat.mainTexture = trunk_tex[trunkselected];

@@ -7,9 +7,9 @@ public class GameManagerScript : MonoBehaviour{
 
 	
 	//This is just for the singleton
-	private static GameManagerScript _instnace;
+	private static GameManagerScript _instance;
 	public static GameManagerScript Instance{
-		get { return _instnace; }
+		get { return _instance; }
 		
 	}
 	
@@ -191,7 +191,7 @@ public class GameManagerScript : MonoBehaviour{
 	
 	//start game here
 	void Start(){
-		_instnace = this;
+		_instance = this;
 		StartGame();
 
 	}
@@ -751,7 +751,7 @@ public class GameManagerScript : MonoBehaviour{
 	public void refreecutscene(){
 		
 		Debug.Log("from here");
-		GameObject eye = Instantiate(GameplayEyes_UI) as GameObject;
+		Instantiate(GameplayEyes_UI);
 		//enable eyesrange
 		eyerange.SetActive(true);
 		RefreeCutscene.SetActive(true);
@@ -1937,7 +1937,6 @@ public void GymWeightliftingdone(){
 	}
 	//enemy win score
 	public void enemywinscore(){
-		int fr = fightingRound-1;
 		
 		judge1playertotalscore.GetComponent<UILabel>().text = ""+9*(fightingRound+1);
 		judge2playertotalscore.GetComponent<UILabel>().text = ""+9*(fightingRound+1);
